@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
 
@@ -62,7 +63,15 @@ namespace WowheadSearchApp
                 string url = $"https://www.wowhead.com/wotlk/search?q={Uri.EscapeDataString(query)}";
                 // UseShellExecute hands the URL to the shell, which opens it in the default
                 // browser.
-                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+                try
+                {
+                    Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+                }
+                catch (Win32Exception)
+                {
+                    // Mono's shell-execute of an address fails on Linux; xdg-open opens it there.
+                    Process.Start("xdg-open", url);
+                }
             }
         }
     }

@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using WowheadSearchApp;
 using Xunit;
@@ -18,5 +21,40 @@ public class Form1Tests
             Assert.Equal(new[] { typeof(Label), typeof(TextBox), typeof(Button) },
                 form.Controls.Cast<Control>().Select(c => c.GetType()));
         }
+    }
+
+    [Fact]
+    public void SearchOpensTheTrimmedEscapedAddress()
+    {
+        string log = Search("  arcane & frost ");
+        for (int i = 0; i < 50 && !File.Exists(log); i++)
+        {
+            Thread.Sleep(100);
+        }
+        Assert.Equal(new[] { "https://www.wowhead.com/wotlk/search?q=arcane%20%26%20frost" },
+            File.ReadAllLines(log));
+    }
+
+    [Fact]
+    public void SpacesAloneOpenNothing()
+    {
+        string log = Search("   ");
+        Thread.Sleep(1000);
+        Assert.False(File.Exists(log));
+    }
+
+    // Types the term into the shown window and presses its button; the browser's
+    // stand-in on PATH writes what it opens to the returned file.
+    private static string Search(string term)
+    {
+        string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        Environment.SetEnvironmentVariable("BROWSER_LOG", log);
+        using (var form = new Form1())
+        {
+            form.Show();
+            form.Controls.OfType<TextBox>().Single().Text = term;
+            form.Controls.OfType<Button>().Single().PerformClick();
+        }
+        return log;
     }
 }
